@@ -1,0 +1,25 @@
+using System.Net.Configuration;
+using UnityEngine;
+
+public class MovIzq : MonoBehaviour
+{
+
+	private float speed = .1f;
+	private Vector3 position = new Vector3 ();
+
+	// Use this for initialization
+	void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	}
+
+
+
+	void OnMouseDown ()
+	{
+	}
+}
