@@ -59,6 +59,18 @@ public class GameTests
 	}
 
 	[Fact]
+	public void TheRightAndLeftButtonsSteer ()
+	{
+		NewGame ();
+		Command ("send Right OnMouseDown");
+		Command ("wait 9");
+		Assert.Equal (1, At ("Player").x, 4);
+		Command ("send Left OnMouseDown");
+		Command ("wait 9");
+		Assert.Equal (0, At ("Player").x, 4);
+	}
+
+	[Fact]
 	public void APassingWallScoresOnce ()
 	{
 		NewGame ();

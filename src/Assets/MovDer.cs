@@ -20,6 +20,8 @@ public class MovDer : MonoBehaviour
 
 	void OnMouseDown ()
 	{
+		Player.moveRight = true;
+		Player.moveLeft = false;
 	}
 
 

@@ -21,5 +21,7 @@ public class MovIzq : MonoBehaviour
 
 	void OnMouseDown ()
 	{
+		Player.moveLeft = true;
+		Player.moveRight = false;
 	}
 }
