@@ -45,6 +45,7 @@ public class GameTests
 		}
 		Assert.InRange (At ("Pared1").y - y, 14.9f, 15);
 		Assert.InRange (At ("Pared1").x, 1, 3.3f);
+		Assert.True (Paredes.velocidad.y < -5);
 	}
 
 	[Fact]
@@ -118,6 +119,8 @@ public class GameTests
 		Command ("wait 40");
 		Assert.Equal (2, Player.score);
 		Assert.DoesNotContain ("Pared2 plays plop", output.ToString ());
+		Command ("send MusicButton ChangeC");
+		Assert.True (music.isPlaying);
 	}
 
 	[Fact]

@@ -35,7 +35,7 @@ public class Paredes : MonoBehaviour
 
 		if (Empezar) {
 			velaux = velocidad.y;
-			velaux = velaux + 0.0001f;
+			velaux = velaux - 0.0001f;
 			velocidad.y = velaux;
 		}
 

@@ -40,6 +40,7 @@ public class bgMusicScript:MonoBehaviour
 			audio=gameObject.GetComponent <AudioSource>();
 			audio.Stop ();
 			isPlaying=false;
+			cont = false;
 		}
 
 		if (MusicButtonsc.vMusica && !cont) {

@@ -136,7 +136,6 @@ namespace UnityEngine
 		public string name;
 	}
 
-	// no sound device
 	public class AudioSource : Component
 	{
 		public bool isPlaying;
@@ -159,7 +158,6 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		// set by the host
 		public static bool held;
 		public static Vector3 mousePosition;
 
@@ -248,7 +246,6 @@ namespace UnityEngine.SceneManagement
 {
 	public static class SceneManager
 	{
-		// filled by the host
 		public static Dictionary<string, Action> builders = new Dictionary<string, Action> ();
 		public static string active;
 		static string next;
